@@ -78,6 +78,16 @@ public partial class WeaponUpgradation : MonoBehaviour {
 
     }
     /// <summary>
+    /// Refreshes the three balances and the price of the weapon chosen in the shop, every frame
+    /// while the screen is open.
+    /// </summary>
+    void Update() {
+        silverCount.text = PlayerPrefs.GetInt("silver").ToString();
+        goldCount.text = PlayerPrefs.GetInt("gold").ToString();
+        energyCount.text = PlayerPrefs.GetInt("energy").ToString();
+        WeaponRate();
+    }
+    /// <summary>
     /// Shows the purchase price of the weapon whose index is stored under the "Rifle" key: exactly
     /// one of the silver or gold price widgets is turned on and its text set. Values with no case
     /// (for example 1, 6, 11, 16, or anything above 20) leave both widgets and their texts exactly
