@@ -1811,14 +1811,14 @@ public void Update(){
 
 	/// <summary>
 	/// Pattern for every Equip method. Read the previous tier, store the new one, clear the old
-	/// marker, then set the new one. The stored value must be 1..5 before this runs, because number
-	/// - 1 indexes the arrays directly. When the old and new tiers are the same, the last two lines
-	/// win, so the weapon stays marked.
+	/// marker, then set the new one. An unset key reads as tier 1, which is always owned, because
+	/// number - 1 indexes the arrays directly. When the old and new tiers are the same, the last two
+	/// lines win, so the weapon stays marked.
 	/// </summary>
 	public void Knife1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne");
+		number = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 1);
 		// Clearing must come before setting, so equipping the already-equipped tier ends with
 		// Equiped on rather than off.
@@ -1833,7 +1833,7 @@ public void Update(){
 	public void Knife2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne");
+		number = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 2);
 		knifeEquiped [number - 1].SetActive (false);
 		knifeEquip [number - 1].SetActive (true);
@@ -1845,7 +1845,7 @@ public void Update(){
 	public void Knife3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne");
+		number = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 3);
 		knifeEquiped [number - 1].SetActive (false);
 		knifeEquip [number - 1].SetActive (true);
@@ -1857,7 +1857,7 @@ public void Update(){
 	public void Knife4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne");
+		number = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 4);
 		knifeEquiped [number - 1].SetActive (false);
 		knifeEquip [number - 1].SetActive (true);
@@ -1869,7 +1869,7 @@ public void Update(){
 	public void Knife5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne");
+		number = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 5);
 		knifeEquiped [number - 1].SetActive (false);
 		knifeEquip [number - 1].SetActive (true);
@@ -1889,7 +1889,7 @@ public void Update(){
 	public void Pistol1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne");
+		number = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 1);
 		pistolEquiped [number - 1].SetActive (false);
 		pistolEquip [number - 1].SetActive (true);
@@ -1902,7 +1902,7 @@ public void Update(){
 	public void Pistol2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne");
+		number = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 2);
 		pistolEquiped [number - 1].SetActive (false);
 		pistolEquip [number - 1].SetActive (true);
@@ -1914,7 +1914,7 @@ public void Update(){
 	public void Pistol3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne");
+		number = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 3);
 		pistolEquiped [number - 1].SetActive (false);
 		pistolEquip [number - 1].SetActive (true);
@@ -1926,7 +1926,7 @@ public void Update(){
 	public void Pistol4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne");
+		number = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 4);
 		pistolEquiped [number - 1].SetActive (false);
 		pistolEquip [number - 1].SetActive (true);
@@ -1938,7 +1938,7 @@ public void Update(){
 	public void Pistol5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne");
+		number = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 5);
 		pistolEquiped [number - 1].SetActive (false);
 		pistolEquip [number - 1].SetActive (true);
@@ -1959,7 +1959,7 @@ public void Update(){
 	public void Rifle1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne");
+		number = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 1);
 		rifleEquiped [number - 1].SetActive (false);
 		rifleEquip [number - 1].SetActive (true);
@@ -1972,7 +1972,7 @@ public void Update(){
 	public void Rifle2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne");
+		number = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 2);
 		rifleEquiped [number - 1].SetActive (false);
 		rifleEquip [number - 1].SetActive (true);
@@ -1984,7 +1984,7 @@ public void Update(){
 	public void Rifle3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne");
+		number = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 3);
 		rifleEquiped [number - 1].SetActive (false);
 		rifleEquip [number - 1].SetActive (true);
@@ -1996,7 +1996,7 @@ public void Update(){
 	public void Rifle4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne");
+		number = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 4);
 		rifleEquiped [number - 1].SetActive (false);
 		rifleEquip [number - 1].SetActive (true);
@@ -2008,7 +2008,7 @@ public void Update(){
 	public void Rifle5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne");
+		number = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 5);
 		rifleEquiped [number - 1].SetActive (false);
 		rifleEquip [number - 1].SetActive (true);
@@ -2027,7 +2027,7 @@ public void Update(){
 	public void Sniper1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne");
+		number = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 1);
 		sniperEquiped [number - 1].SetActive (false);
 		sniperEquip [number - 1].SetActive (true);
@@ -2040,7 +2040,7 @@ public void Update(){
 	public void Sniper2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne");
+		number = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 2);
 		sniperEquiped [number - 1].SetActive (false);
 		sniperEquip [number - 1].SetActive (true);
@@ -2052,7 +2052,7 @@ public void Update(){
 	public void Sniper3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne");
+		number = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 3);
 		sniperEquiped [number - 1].SetActive (false);
 		sniperEquip [number - 1].SetActive (true);
@@ -2064,7 +2064,7 @@ public void Update(){
 	public void Sniper4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne");
+		number = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 4);
 		sniperEquiped [number - 1].SetActive (false);
 		sniperEquip [number - 1].SetActive (true);
@@ -2076,7 +2076,7 @@ public void Update(){
 	public void Sniper5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne");
+		number = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 5);
 		sniperEquiped [number - 1].SetActive (false);
 		sniperEquip [number - 1].SetActive (true);

@@ -217,7 +217,7 @@ namespace UnityEngine
 			}
 		}
 
-		public static int GetInt(string key) => keys.TryGetValue(key, out string v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : 0;
+		public static int GetInt(string key, int defaultValue = 0) => keys.TryGetValue(key, out string v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : defaultValue;
 		public static void SetInt(string key, int value) => SetString(key, value.ToString(CultureInfo.InvariantCulture));
 		public static string GetString(string key) => keys.TryGetValue(key, out string v) ? v : "";
 		public static bool HasKey(string key) => keys.ContainsKey(key);
