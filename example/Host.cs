@@ -125,6 +125,7 @@ public class Host
 			Runtime.Frame(FrameTime);
 			if (Runtime.pendingScene is int scene) {
 				Load(scene);
+				frames = Math.Max(frames, i + 2);
 			}
 		}
 		Print(globals, Globals(), "");
