@@ -1303,15 +1303,18 @@ public void Update(){
 	
 
    /// <summary>
-   /// Cancelling only hides the dialog. "Weapon" and "Package" keep their values.
+   /// Cancelling hides the dialog and clears both pending codes, "Weapon" and "Package".
    /// </summary>
    public void OnNoPer()
     {
+        PlayerPrefs.SetInt("Weapon", 0);
+        PlayerPrefs.SetInt("Package", 0);
         permissionPanel.SetActive(false);
     }
     /// <summary>
     /// Confirms the pending purchase chosen by a Buy or bundle button. Both switches run on every
-    /// confirmation and act on whatever "Weapon" and "Package" currently hold. The balance is not
+    /// confirmation; "Weapon" is cleared once paid, and "Package" keeps its code until
+    /// OnCollectPackage grants the bundle. The balance is not
     /// rechecked here; the check happened when the dialog opened.
     /// </summary>
     public void OnYesPer()
@@ -1514,6 +1517,7 @@ public void Update(){
 
 
 		 }
+		 PlayerPrefs.SetInt ("Weapon", 0);
 
 	// "Package" 1 costs 100 gold and 2 costs 200, matching FresherPackage and LuxuryPackage.
 	// Contents are granted later in OnCollectPackage, so here only the gold goes and the reveal

@@ -50,6 +50,18 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void ConfirmChargesOnlyThePendingPurchase()
+	{
+		using (Game g = new Game("gold=1000", "silver=2500")) {
+			g.Do("open weaponBuyPanel", "WeaponController.Knife2Buy", "WeaponController.OnYesPer", "WeaponController.FresherPackage", "WeaponController.OnYesPer");
+			Assert.Equal((900, 1500), (Pref("gold"), Pref("silver")));
+			g.Do("WeaponController.OnCollectPackage", "wait 2", "WeaponController.FresherPackage", "WeaponController.OnNoPer", "WeaponController.Knife3Buy", "WeaponController.OnYesPer");
+			Assert.Equal((100, 1500), (Pref("gold"), Pref("silver")));
+			Assert.False(On("WeaponController.packageDis"));
+		}
+	}
+
+	[Fact]
 	public void SpawnerStopsAtTheLevelsCap()
 	{
 		using (Game g = new Game("CarNumber=1", "LevelCount=1")) {
