@@ -14,7 +14,9 @@ public class EnemyKill : MonoBehaviour {
 	}
 	IEnumerator waitFew (){
 		yield return new WaitForSeconds(4f);
-		GetComponent<AIPath>().enabled = true;
+		// dead stays true until the car hits the enemy, so a run-over enemy stays stopped.
+		if (dead)
+			GetComponent<AIPath>().enabled = true;
 	}
 	void Update () {
 	}

@@ -347,58 +347,58 @@ public class InGameUI : MonoBehaviour
 		case 1:
 				PlayerPrefs.SetInt ("level1", 1);
 				PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 5);
-				gold.text = "50";
+				gold.text = "5";
 			break;
 		case 2:
 			PlayerPrefs.SetInt ("level2", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 10);
-			gold.text = "80";
+			gold.text = "10";
 			break;
 		case 3:
 			PlayerPrefs.SetInt ("level3", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "100";
+			gold.text = "12";
 			break;
 		case 4:
 			PlayerPrefs.SetInt ("level4", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "120";
+			gold.text = "12";
 			break;
 		case 5:
 			PlayerPrefs.SetInt ("level5", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "150";
+			gold.text = "12";
 			break;
 		case 6:
 			PlayerPrefs.SetInt ("level6", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "180";
+			gold.text = "12";
 			break;
 		case 7:
 			PlayerPrefs.SetInt ("level7", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "200";
+			gold.text = "12";
 			break;
 		case 8:
 			PlayerPrefs.SetInt ("level8", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "250";
+			gold.text = "12";
 			break;
 		case 9:
 			PlayerPrefs.SetInt ("level9", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "300";
+			gold.text = "12";
 			break;
 		case 10:
 			PlayerPrefs.SetInt ("level10", 1);
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-			gold.text = "310";
+			gold.text = "12";
 			break;
 		case 11:
 			{
 				PlayerPrefs.SetInt ("level11", 1);
 				PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 12);
-				gold.text = "24";
+				gold.text = "12";
 			}
 			break;
 		case 12:

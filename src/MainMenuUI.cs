@@ -89,8 +89,8 @@ public class MainMenuUI : MonoBehaviour {
 		//Ad Status
 		if(PlayerPrefs.GetInt ("ADSUNLOCK") != 1)
 		{
-			// Checks the opposite of the Start splash check below: the native banner is removed
-			// only while ads are still locked.
+			// The same check as the splash below: the native banner that a win or loss showed is
+			// removed only while ads are still locked, since none is shown once they are unlocked.
 			admob.Admob.Instance().removeNativeBanner("panel");
 		}
 		//audio
@@ -257,8 +257,8 @@ public class MainMenuUI : MonoBehaviour {
 	}
 	/// <summary>
 	/// Each day key holds 0 for not reached, 1 for claimable, or -1 for claimed. Days at 0 hide
-	/// both buttons. Only the first claimable day gets a receive button, and only the first claimed
-	/// day, scanning from day 1, gets its awarded button set again here.
+	/// both buttons. Only the first claimable day gets a receive button; every claimed day gets its
+	/// awarded button set again here.
 	/// </summary>
 	public void ShowDailyState()
 	{
@@ -310,22 +310,28 @@ public class MainMenuUI : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("day1") == -1) {
 			receiveButton [0].SetActive (false);
 			awardedButton [0].SetActive (true);
-		} else if (PlayerPrefs.GetInt ("day2") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day2") == -1) {
 			receiveButton [1].SetActive (false);
 			awardedButton [1].SetActive (true);
-		} else if (PlayerPrefs.GetInt ("day3") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day3") == -1) {
 			receiveButton [2].SetActive (false);
 			awardedButton [2].SetActive (true);
-		} else if (PlayerPrefs.GetInt ("day4") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day4") == -1) {
 			receiveButton [3].SetActive (false);
 			awardedButton [3].SetActive (true);
-		} else if (PlayerPrefs.GetInt ("day5") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day5") == -1) {
 			receiveButton [4].SetActive (false);
 			awardedButton [4].SetActive (true);
-		} else if (PlayerPrefs.GetInt ("day6") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day6") == -1) {
 			receiveButton [5].SetActive (false);
 			awardedButton [5].SetActive (true);
-		} else if (PlayerPrefs.GetInt ("day7") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day7") == -1) {
 			receiveButton [6].SetActive (false);
 			awardedButton [6].SetActive (true);
 		}

@@ -85,6 +85,8 @@ public class MenuTests
 			Assert.True(On("MainMenuUI.awardedButton[1]"));
 			g.Do("MainMenuUI.crossDaily");
 			Assert.True(Anim("MainMenuUI.dailyBonus").flags["panel"]);
+			g.Restart();
+			Assert.True(On("MainMenuUI.awardedButton[0]") && On("MainMenuUI.awardedButton[1]"));
 		}
 	}
 

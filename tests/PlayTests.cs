@@ -70,7 +70,7 @@ public class PlayTests
 			g.Do("load 1").WinLevel1();
 			Assert.Equal("12 / 12", Text("InGameUI.count"));
 			Assert.Equal(1f, Host.Find("enemyCounter").GetComponent<UnityEngine.UI.Slider>().value);
-			Assert.Equal((15, 1), (Pref("gold"), Pref("level1")));
+			Assert.Equal((15, 1, "5"), (Pref("gold"), Pref("level1"), Text("InGameUI.gold")));
 			Assert.False(On("InGameUI.InGameU") || On("InGameUI.winPanel"));
 			g.Do("wait 1.9");
 			Assert.False(On("InGameUI.winLabel"));
