@@ -789,23 +789,24 @@ public class ZombiesSpawn : MonoBehaviour {
 
   
     /// <summary>
-    /// i holds the tagged-object count taken at the start of the current SpawnScene call. It is
-    /// overwritten on every tick and read only within that call.
+    /// enemiesLeft holds the tagged-object count taken at the start of the current SpawnScene call.
+    /// It is overwritten on every tick and read only within that call.
     /// </summary>
-    private int i;
+    private int enemiesLeft;
     /// <summary>
-    /// j holds the level as read on the current tick. It is separate from levelNumber, which Start
-    /// fills once.
+    /// level holds the level as read on the current tick. It is separate from levelNumber, which
+    /// Start fills once.
     /// </summary>
-    private int j;
-    private int k;
+    private int level;
+    private int enemiesKilled;
     /// <summary>
-    /// l counts the waves SpawnScene has already spawned. It starts at 0, rises by exactly one per
-    /// spawning tick and is never reset in this class, so each level's cap is a total for the life
-    /// of this component, not a number per cycle. j is re-read every tick while l is not reset, so
-    /// a change to LevelCount during play applies the new level's cap to the waves already counted.
+    /// wavesSpawned counts the waves SpawnScene has already spawned. It starts at 0, rises by
+    /// exactly one per spawning tick and is never reset in this class, so each level's cap is a
+    /// total for the life of this component, not a number per cycle. level is re-read every tick
+    /// while wavesSpawned is not reset, so a change to LevelCount during play applies the new
+    /// level's cap to the waves already counted.
     /// </summary>
-    private int l;
+    private int wavesSpawned;
 
     /// <summary>
     /// Adds at most one wave per call. A wave spawns only when the level is 1 to 30, fewer tagged
@@ -819,26 +820,26 @@ public class ZombiesSpawn : MonoBehaviour {
     {
         // Read again on every tick. A value of 0 or outside 1 to 30 matches no block below, so the
         // call spawns nothing.
-        j = PlayerPrefs.GetInt("LevelCount");
+        level = PlayerPrefs.GetInt("LevelCount");
         // Reinforcements are gated on the number of active objects tagged Finish at the moment of
         // the tick. FindGameObjectsWithTag skips inactive objects, so an object that is
         // deactivated rather than destroyed stops counting. The call builds a new array every 10
         // seconds, even after the level's last wave.
-        i = GameObject.FindGameObjectsWithTag("Finish").Length;
-        // The level blocks are separate ifs rather than else-if, but j is fixed for the call, so
-        // at most one of them runs.
-        if (j == 1)
+        enemiesLeft = GameObject.FindGameObjectsWithTag("Finish").Length;
+        // The level blocks are separate ifs rather than else-if, but level is fixed for the call,
+        // so at most one of them runs.
+        if (level == 1)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
             // The count is taken before the wave is added, so the total can go past the threshold:
             // seven left plus four new gives eleven. The comparison is strict, so exactly eight
             // blocks the wave.
-            if (i < 8)
+            if (enemiesLeft < 8)
             {
                 // Level 1 allows a single wave of four: surface 3, walking 0, running 4 and
                 // monsters 1. At most 8 + 4 = 12 enemies come from this spawner on level 1, and
                 // the wave can arrive as early as 5 seconds in.
-                if(l < 1)
+                if(wavesSpawned < 1)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     // The wave reuses walkingPoitns[0], a point the opening set of this level also
@@ -849,92 +850,92 @@ public class ZombiesSpawn : MonoBehaviour {
                     // The counter advances only after every Instantiate in the wave has succeeded.
                     // If one throws, the instances created before it stay in the scene, the
                     // counter keeps its value, and the next tick tries the whole wave again.
-                    l = l+1;
+                    wavesSpawned = wavesSpawned+1;
                 }
             }
         }
-        if (j == 2)
+        if (level == 2)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 8)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 8)
             {
                 // Level 2 allows 2 waves of four: surface 7, walking 6, running 11 and monsters 2.
                 // That gives at most 8 + 8 = 16 enemies, and the second wave comes no earlier than
                 // 15 seconds after Start.
-                if (l < 2)
+                if (wavesSpawned < 2)
                 {
                     Instantiate(surface[7], surfacePoints[7].transform.position, surfacePoints[7].transform.rotation);
                     Instantiate(walking[6], walkingPoitns[6].transform.position, walkingPoitns[6].transform.rotation);
                     Instantiate(running[11], runningPoints[11].transform.position, runningPoints[11].transform.rotation);
                     Instantiate(monsters[2], monstersPoints[2].transform.position, monstersPoints[2].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
-        if (j == 3)
+        if (level == 3)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 8)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 8)
             {
                 // Level 3 allows 3 waves of four: surface 2, walking 3, running 8 and monsters 3.
                 // That gives at most 8 + 12 = 20 enemies, with the last wave no earlier than 25
                 // seconds after Start.
-                if (l < 3)
+                if (wavesSpawned < 3)
                 {
                     Instantiate(surface[2], surfacePoints[2].transform.position, surfacePoints[2].transform.rotation);
                     Instantiate(walking[3], walkingPoitns[3].transform.position, walkingPoitns[3].transform.rotation);
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
-        if (j == 4)
+        if (level == 4)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 8)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 8)
             {
                 // Level 4 allows 4 waves of four: surface 0, walking 3, running 9 and monsters 0.
                 // That gives at most 8 + 16 = 24 enemies, with the last wave no earlier than 35
                 // seconds after Start.
-                if (l < 4)
+                if (wavesSpawned < 4)
                 {
                     Instantiate(surface[0], surfacePoints[0].transform.position, surfacePoints[0].transform.rotation);
                     Instantiate(walking[3], walkingPoitns[3].transform.position, walkingPoitns[3].transform.rotation);
                     Instantiate(running[9], runningPoints[9].transform.position, runningPoints[9].transform.rotation);
                     Instantiate(monsters[0], monstersPoints[0].transform.position, monstersPoints[0].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
-        if (j == 5)
+        if (level == 5)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 8)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 8)
             {
                 // Level 5 allows 5 waves of four: surface 10, walking 6, running 5 and monsters 3.
                 // That gives at most 8 + 20 = 28 enemies, with the last wave no earlier than 45
                 // seconds after Start.
-                if (l < 5)
+                if (wavesSpawned < 5)
                 {
                     Instantiate(surface[10], surfacePoints[10].transform.position, surfacePoints[10].transform.rotation);
                     Instantiate(walking[6], walkingPoitns[6].transform.position, walkingPoitns[6].transform.rotation);
                     Instantiate(running[5], runningPoints[5].transform.position, runningPoints[5].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
-        if (j == 6)
+        if (level == 6)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
             // The threshold rises to 12 for levels 6 to 10, equal to their opening set.
-            if (i < 12)
+            if (enemiesLeft < 12)
             {
                 // Level 6 allows 2 waves of six: surface 3 and 6, walking 0, running 4, monsters 1
                 // and 3. That gives at most 12 + 12 = 24 enemies. From this level on, a wave has
                 // more enemies than it did on levels 1 to 5, but the cap drops back to 2.
-                if (l < 2)
+                if (wavesSpawned < 2)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -942,17 +943,17 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[4], runningPoints[4].transform.position, runningPoints[4].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
-        if (j == 7)
+        if (level == 7)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i <  12)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft <  12)
             {
                 // Level 7 allows 3 waves of six, for at most 12 + 18 = 30 enemies.
-                if (l < 3)
+                if (wavesSpawned < 3)
                 {
                     Instantiate(surface[7], surfacePoints[7].transform.position, surfacePoints[7].transform.rotation);
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
@@ -960,17 +961,17 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[11], runningPoints[11].transform.position, runningPoints[11].transform.rotation);
                     Instantiate(monsters[2], monstersPoints[2].transform.position, monstersPoints[2].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
-        if (j == 8)
+        if (level == 8)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if ( i < 12)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if ( enemiesLeft < 12)
             {
                 // Level 8 allows 4 waves of six, for at most 12 + 24 = 36 enemies.
-                if (l < 4)
+                if (wavesSpawned < 4)
                 {
                     Instantiate(surface[2], surfacePoints[2].transform.position, surfacePoints[2].transform.rotation);
                     Instantiate(surface[9], surfacePoints[9].transform.position, surfacePoints[9].transform.rotation);
@@ -978,23 +979,24 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     // monsters and monstersPoints need a fifth entry (index 4) here, one more than
                     // Start ever uses. If it is missing, this call throws after the four instances
-                    // above it already exist. l is then not advanced, so the same partial wave
-                    // comes back on every tick while fewer than 12 tagged objects remain.
+                    // above it already exist. wavesSpawned is then not advanced, so the same
+                    // partial wave comes back on every tick while fewer than 12 tagged objects
+                    // remain.
                     Instantiate(monsters[4], monstersPoints[4].transform.position, monstersPoints[4].transform.rotation);
                     Instantiate(monsters[0], monstersPoints[0].transform.position, monstersPoints[0].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 9)
+        if (level == 9)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 12)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 12)
             {
                 // Level 9 allows 5 waves of six, for at most 12 + 30 = 42 enemies. This wave uses
                 // two running points and a single monster.
-                if (l < 5)
+                if (wavesSpawned < 5)
                 {
                     Instantiate(surface[0], surfacePoints[0].transform.position, surfacePoints[0].transform.rotation);
                     Instantiate(surface[10], surfacePoints[10].transform.position, surfacePoints[10].transform.rotation);
@@ -1002,19 +1004,19 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[9], runningPoints[9].transform.position, runningPoints[9].transform.rotation);
                     Instantiate(running[4], runningPoints[4].transform.position, runningPoints[4].transform.rotation);
                     Instantiate(monsters[0], monstersPoints[0].transform.position, monstersPoints[0].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 10)
+        if (level == 10)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 12)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 12)
             {
                 // Level 10 allows 6 waves of six, for at most 12 + 36 = 48 enemies. The last wave
                 // comes no earlier than 55 seconds after Start.
-                if (l < 6)
+                if (wavesSpawned < 6)
                 {
                     Instantiate(surface[10], surfacePoints[10].transform.position, surfacePoints[10].transform.rotation);
                     Instantiate(surface[4], surfacePoints[4].transform.position, surfacePoints[4].transform.rotation);
@@ -1022,22 +1024,22 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[5], runningPoints[5].transform.position, runningPoints[5].transform.rotation);
                     Instantiate(running[0], runningPoints[0].transform.position, runningPoints[0].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
 
-        if (j == 11)
+        if (level == 11)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
             // The threshold rises to 18 for levels 11 to 15, equal to their opening set.
-            if (i < 18)
+            if (enemiesLeft < 18)
             {
                 // Level 11 allows 3 waves of eight: surface 3 and 6, walking 0, running 4, 5 and
                 // 8, monsters 1 and 3. That gives at most 18 + 24 = 42 enemies. The same wave is
                 // used on levels 16 to 30.
-                if (l < 3)
+                if (wavesSpawned < 3)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1047,18 +1049,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 12)
+        if (level == 12)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 18)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 18)
             {
                 // Level 12 allows 4 waves of eight, for at most 18 + 32 = 50 enemies.
-                if (l < 4)
+                if (wavesSpawned < 4)
                 {
                     Instantiate(surface[7], surfacePoints[7].transform.position, surfacePoints[7].transform.rotation);
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
@@ -1068,19 +1070,19 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[2], runningPoints[2].transform.position, runningPoints[2].transform.rotation);
                     Instantiate(monsters[2], monstersPoints[2].transform.position, monstersPoints[2].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
 
-        if (j == 13)
+        if (level == 13)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 18)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 18)
             {
                 // Level 13 allows 5 waves of eight, for at most 18 + 40 = 58 enemies.
-                if (l < 5)
+                if (wavesSpawned < 5)
                 {
                     Instantiate(surface[2], surfacePoints[2].transform.position, surfacePoints[2].transform.rotation);
                     Instantiate(surface[9], surfacePoints[9].transform.position, surfacePoints[9].transform.rotation);
@@ -1089,23 +1091,23 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[7], runningPoints[7].transform.position, runningPoints[7].transform.rotation);
                     Instantiate(running[3], runningPoints[3].transform.position, runningPoints[3].transform.rotation);
                     // As on level 8, this needs index 4 in monsters and monstersPoints. If it is
-                    // missing, the six instances above are already placed when the call throws, l
-                    // stays where it was, and that partial wave repeats on every tick while fewer
-                    // than 18 tagged objects remain.
+                    // missing, the six instances above are already placed when the call throws,
+                    // wavesSpawned stays where it was, and that partial wave repeats on every tick
+                    // while fewer than 18 tagged objects remain.
                     Instantiate(monsters[4], monstersPoints[4].transform.position, monstersPoints[4].transform.rotation);
                     Instantiate(monsters[0], monstersPoints[0].transform.position, monstersPoints[0].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 14)
+        if (level == 14)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 18)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 18)
             {
                 // Level 14 allows 6 waves of eight, for at most 18 + 48 = 66 enemies.
-                if (l < 6)
+                if (wavesSpawned < 6)
                 {
                     Instantiate(surface[0], surfacePoints[0].transform.position, surfacePoints[0].transform.rotation);
                     Instantiate(surface[10], surfacePoints[10].transform.position, surfacePoints[10].transform.rotation);
@@ -1116,19 +1118,19 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(monsters[0], monstersPoints[0].transform.position, monstersPoints[0].transform.rotation);
 
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 15)
+        if (level == 15)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 18)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 18)
             {
                 // Level 15 allows 7 waves of eight, for at most 18 + 56 = 74 enemies. The last
                 // wave comes no earlier than 65 seconds after Start.
-                if (l < 7)
+                if (wavesSpawned < 7)
                 {
                     Instantiate(surface[10], surfacePoints[10].transform.position, surfacePoints[10].transform.rotation);
                     Instantiate(surface[4], surfacePoints[4].transform.position, surfacePoints[4].transform.rotation);
@@ -1138,21 +1140,21 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 16)
+        if (level == 16)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
             // The threshold rises to 20 for levels 16 to 30, equal to their opening set. From here
             // on only the cap changes from level to level.
-            if (i < 20)
+            if (enemiesLeft < 20)
             {
                 // Level 16 allows 8 waves of the same eight as level 11, for at most 20 + 64 = 84
                 // enemies.
-                if (l < 8)
+                if (wavesSpawned < 8)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1162,18 +1164,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 17)
+        if (level == 17)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20 )
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20 )
             {
                 // Level 17 allows 9 waves of eight, for at most 20 + 72 = 92 enemies.
-                if (l < 9)
+                if (wavesSpawned < 9)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1183,18 +1185,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 18)
+        if (level == 18)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20 )
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20 )
             {
                 // Level 18 allows 10 waves of eight, for at most 20 + 80 = 100 enemies.
-                if (l < 10)
+                if (wavesSpawned < 10)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1204,18 +1206,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 19)
+        if (level == 19)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 19 allows 11 waves of eight, for at most 20 + 88 = 108 enemies.
-                if (l < 11)
+                if (wavesSpawned < 11)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1225,19 +1227,19 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 20)
+        if (level == 20)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if ( i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if ( enemiesLeft < 20)
             {
                 // Level 20 allows 12 waves of eight, for at most 20 + 96 = 116 enemies. A wave at
                 // 19 tagged objects brings the count to 27.
-                if (l < 12)
+                if (wavesSpawned < 12)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1247,18 +1249,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 21)
+        if (level == 21)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 21 allows 13 waves of eight, for at most 20 + 104 = 124 enemies.
-                if (l < 13)
+                if (wavesSpawned < 13)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1268,18 +1270,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 22)
+        if (level == 22)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 22 allows 14 waves of eight, for at most 20 + 112 = 132 enemies.
-                if (l < 14)
+                if (wavesSpawned < 14)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1289,18 +1291,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 23)
+        if (level == 23)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if ( i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if ( enemiesLeft < 20)
             {
                 // Level 23 allows 15 waves of eight, for at most 20 + 120 = 140 enemies.
-                if (l < 15)
+                if (wavesSpawned < 15)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1310,18 +1312,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 24)
+        if (level == 24)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if ( i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if ( enemiesLeft < 20)
             {
                 // Level 24 allows 16 waves of eight, for at most 20 + 128 = 148 enemies.
-                if (l < 16)
+                if (wavesSpawned < 16)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1331,18 +1333,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 25)
+        if (level == 25)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 25 allows 17 waves of eight, for at most 20 + 136 = 156 enemies.
-                if (l < 17)
+                if (wavesSpawned < 17)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1352,18 +1354,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 26)
+        if (level == 26)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 26 allows 18 waves of eight, for at most 20 + 144 = 164 enemies.
-                if (l < 18)
+                if (wavesSpawned < 18)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1373,18 +1375,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 27)
+        if (level == 27)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 27 allows 19 waves of eight, for at most 20 + 152 = 172 enemies.
-                if (l < 19)
+                if (wavesSpawned < 19)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1394,18 +1396,18 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 28)
+        if (level == 28)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 28 allows 20 waves of eight, for at most 20 + 160 = 180 enemies.
-                if (l < 20)
+                if (wavesSpawned < 20)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1415,19 +1417,19 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
 
-        if (j == 29)
+        if (level == 29)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 29 allows 21 waves of eight, for at most 20 + 168 = 188 enemies.
-                if (l < 21)
+                if (wavesSpawned < 21)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1437,20 +1439,20 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
 
-        if (j == 30)
+        if (level == 30)
         {
-            k = PlayerPrefs.GetInt("EnemyKilled");
-            if (i < 20)
+            enemiesKilled = PlayerPrefs.GetInt("EnemyKilled");
+            if (enemiesLeft < 20)
             {
                 // Level 30 allows 22 waves of eight, for at most 20 + 176 = 196 enemies. At one
                 // wave per 10 seconds, the last one comes no earlier than 5 + 21 × 10 = 215
                 // seconds after Start.
-                if (l < 22)
+                if (wavesSpawned < 22)
                 {
                     Instantiate(surface[3], surfacePoints[3].transform.position, surfacePoints[3].transform.rotation);
                     Instantiate(surface[6], surfacePoints[6].transform.position, surfacePoints[6].transform.rotation);
@@ -1460,7 +1462,7 @@ public class ZombiesSpawn : MonoBehaviour {
                     Instantiate(running[8], runningPoints[8].transform.position, runningPoints[8].transform.rotation);
                     Instantiate(monsters[1], monstersPoints[1].transform.position, monstersPoints[1].transform.rotation);
                     Instantiate(monsters[3], monstersPoints[3].transform.position, monstersPoints[3].transform.rotation);
-                    l = l + 1;
+                    wavesSpawned = wavesSpawned + 1;
                 }
             }
         }
