@@ -5,17 +5,17 @@ public class EnemyKill : MonoBehaviour {
 	public float bodyTime;
 	Animator anim;
 	public GameObject blood;
-	bool dead;
+	bool alive;
 	void Start () {
-		dead = true;
+		alive = true;
 		Destroy (GetComponent<Rigidbody> ());
 		anim = GetComponent<Animator> ();
 		StartCoroutine (waitFew ());
 	}
 	IEnumerator waitFew (){
 		yield return new WaitForSeconds(4f);
-		// dead stays true until the car hits the enemy, so a run-over enemy stays stopped.
-		if (dead)
+		// alive stays true until the car hits the enemy, so a run-over enemy stays stopped.
+		if (alive)
 			GetComponent<AIPath>().enabled = true;
 	}
 	void Update () {
@@ -32,24 +32,24 @@ public class EnemyKill : MonoBehaviour {
 		Destroy(gameObject);
 	}
 	void OnTriggerEnter (Collider col) {
-		if(col.gameObject.tag == "Player" && dead) {
+		if(col.gameObject.tag == "Player" && alive) {
 			StartCoroutine(waitActive());
 			GetComponent<AIPath>().enabled = false;
 			anim.Play ("death");
 			blood.SetActive (true);
 			StartCoroutine(waitToExit ());
-			// Clearing dead makes both trigger handlers skip later contacts, so the kill and
+			// Clearing alive makes both trigger handlers skip later contacts, so the kill and
 			// counter increment run once per enemy.
-			dead = false;
+			alive = false;
 		}
 	}
 	void OnTriggerStay(Collider col) {
-		if (col.gameObject.tag == "Player" && dead) {
+		if (col.gameObject.tag == "Player" && alive) {
 			StartCoroutine(waitActive());
 			GetComponent<AIPath>().enabled = false;
 			anim.Play ("death");
 			blood.SetActive (true);
-			dead = false;
+			alive = false;
 			StartCoroutine (waitToExit ());
 		}
 	}
