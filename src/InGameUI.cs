@@ -243,7 +243,7 @@ public class InGameUI : MonoBehaviour
 		}
 
 		AudioListener.volume = 0;
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	public void OnWinNext()
@@ -266,9 +266,9 @@ public class InGameUI : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("LevelCount", 1);
 		}
-		// lodingWait waits in scaled time. This relies on winPanelScene1 having already set
+		// loadingWait waits in scaled time. This relies on winPanelScene having already set
 		// timeScale back to 1, or the scene never loads.
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	void Update()
@@ -289,9 +289,9 @@ public class InGameUI : MonoBehaviour
 				// These run side by side. The label shows at 2s and hides at 2.99s, and the rating
 				// prompt and win panel both appear at 3s.
 				StartCoroutine (waitWin());
-				StartCoroutine (winPanelScene());
+				StartCoroutine (hideWinLabel());
 				StartCoroutine(rateUs());
-				StartCoroutine (winPanelScene1());
+				StartCoroutine (winPanelScene());
 			}
 		}
 		// When carH.once turns false, the lose panel opens. twice keeps that to a single
@@ -328,7 +328,7 @@ public class InGameUI : MonoBehaviour
 		spawning.SetActive (true);
 	}
 
-	IEnumerator winPanelScene()
+	IEnumerator hideWinLabel()
 	{
 		yield return new WaitForSeconds (2.99f);
 		winLabel.SetActive (false);
@@ -338,7 +338,7 @@ public class InGameUI : MonoBehaviour
 	/// The switch runs on the same frame the win is detected, before the first yield. Gold and the
 	/// unlock flag are saved even if the scene is left during the 3s wait.
 	/// </summary>
-	IEnumerator winPanelScene1()
+	IEnumerator winPanelScene()
 	{
 		InGameU.SetActive (false);
 		InGameU1.SetActive (true);
@@ -557,7 +557,7 @@ public class InGameUI : MonoBehaviour
 				StartApp.StartAppWrapper.loadAd();
 			}
 		}
-		// This restores normal time for the win screen, and the later lodingWait depends on it.
+		// This restores normal time for the win screen, and the later loadingWait depends on it.
 		Time.timeScale = 1f;
 
 	}
@@ -625,11 +625,11 @@ public class InGameUI : MonoBehaviour
 
 	public void OnPuaseMain()
 	{
-		// Time is restored before lodingWait starts, because its 3s wait would never end at
+		// Time is restored before loadingWait starts, because its 3s wait would never end at
 		// timeScale 0.
 		Time.timeScale = 1;
 		AudioListener.volume = 0;
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 		if((PlayerPrefs.GetInt("ADSUNLOCK") != 1))
 		{
 			admob.Admob.Instance().removeNativeBanner("panel");
@@ -640,7 +640,7 @@ public class InGameUI : MonoBehaviour
 	/// The shared exit to scene 0 shows the loading panel and an interstitial if adverts are
 	/// allowed, then loads after 3 scaled seconds. Callers must make sure timeScale is not 0.
 	/// </summary>
-	IEnumerator lodingWait()
+	IEnumerator loadingWait()
 	{
 		loadingPanel.SetActive (true);
 		if((PlayerPrefs.GetInt("ADSUNLOCK") != 1))
@@ -681,7 +681,7 @@ public class InGameUI : MonoBehaviour
 		}
 		Time.timeScale = 1f;
 		AudioListener.volume = 0;
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	public void OnRetry()
@@ -694,7 +694,7 @@ public class InGameUI : MonoBehaviour
 		AudioListener.volume = 0;
 		// InGame is set to 1 before going to scene 0.
 		PlayerPrefs.SetInt ("InGame", 1);
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	/// <summary>

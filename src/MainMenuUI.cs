@@ -145,7 +145,7 @@ public class MainMenuUI : MonoBehaviour {
 	/// <summary>
 	/// Hides the start reward panel 1.5 seconds after collecting, leaving time for the bonus sound.
 	/// </summary>
-	IEnumerator fristTimeWait()
+	IEnumerator firstTimeWait()
 	{
 		yield return new WaitForSeconds (1.5f);
 		startReward.SetActive (false);
@@ -159,7 +159,7 @@ public class MainMenuUI : MonoBehaviour {
 		cam.GetComponent<AudioSource> ().PlayOneShot (bonusSound);
 		PlayerPrefs.SetInt ("startReward", -1);
 		PlayerPrefs.SetInt ("gold", 500);
-		StartCoroutine (fristTimeWait());
+		StartCoroutine (firstTimeWait());
 	}
 	public void OnYesQuit()
 	{
