@@ -278,7 +278,7 @@ public class InGameUI : MonoBehaviour
 		count.text = PlayerPrefs.GetInt ("EnemyKilled") + " / " + (PlayerPrefs.GetInt ("TotalEnemies"));
 
 		// This is the fill ratio for the slider. For example, 6 of 12 gives 0.5.
-		enemyCounter.value = (float) PlayerPrefs.GetInt ("EnemyKilled") / (float)PlayerPrefs.GetInt ("TotalEnemies");
+		enemyCounter.value = (float) PlayerPrefs.GetInt ("EnemyKilled") / PlayerPrefs.GetInt ("TotalEnemies");
 		if (PlayerPrefs.GetInt ("EnemyKilled") >= PlayerPrefs.GetInt ("TotalEnemies")) 
 		{
 			// once stops the win coroutines from being restarted on every frame while the target

@@ -433,17 +433,15 @@ public class MainMenuUI : MonoBehaviour {
 		if(PlayerPrefs.HasKey("PlayDate"))
 		{
 			//check its present date and stored date
-			string tempResult = PlayerPrefs.GetString("PlayDate");
 			// The stored string comes from Convert.ToString with the current culture, so the parse
 			// depends on the device culture staying the same.
-			DateTime storedDate = Convert.ToDateTime(tempResult);
+			DateTime storedDate = Convert.ToDateTime(PlayerPrefs.GetString("PlayDate"));
 			//get Date Time
 
 			DateTime presentDay = System.DateTime.Now;
 
-			DateTime newDate = presentDay;
 			//subtract two Dates
-			TimeSpan difference = newDate.Subtract(storedDate);
+			TimeSpan difference = presentDay.Subtract(storedDate);
 			// Days counts whole 24-hour spans, not calendar days. For example, 23:00 to 08:00 the
 			// next morning is 0 days, so that later visit unlocks nothing.
 			if(difference.Days >= 1)
