@@ -26,8 +26,8 @@ public class CarSelection : MonoBehaviour {
 	public GameObject[] locks;
 	public GameObject[] carBuy;
 
-	int click;
-	int rightActive;
+	int chosenCar;
+	int activeCar;
 
 	// Use this for initialization
 	void Start () 
@@ -102,15 +102,15 @@ public class CarSelection : MonoBehaviour {
 		{
 			if (cars [i].activeInHierarchy) 
 			{
-				click = i;
+				chosenCar = i;
 			}
 		}
 
-		PlayerPrefs.SetInt ("CarNumber", click + 1);
+		PlayerPrefs.SetInt ("CarNumber", chosenCar + 1);
 
 		// Car 1 always starts; cars 2 to 5 start only when their CarN flag is 1, otherwise the
 		// press only saves CarNumber.
-		switch (click + 1) 
+		switch (chosenCar + 1) 
 		{
 		case 1:
  			missionPanel.SetActive (false);
@@ -182,12 +182,12 @@ public class CarSelection : MonoBehaviour {
 		{
 			if (cars [i].activeInHierarchy) 
 			{
-				rightActive = i;
+				activeCar = i;
 			}
 		}
 
 		// Index 3 means this press moves to the fifth and last car, so the right button hides.
-		if (rightActive == 3) 
+		if (activeCar == 3) 
 		{
 			right.SetActive (false);
 		}
@@ -195,11 +195,11 @@ public class CarSelection : MonoBehaviour {
 		left.SetActive (true);
 
 
-		cars [rightActive].SetActive (false);
-		cars [rightActive + 1].SetActive (true);
+		cars [activeCar].SetActive (false);
+		cars [activeCar + 1].SetActive (true);
 
-		carsModel[rightActive].SetActive (false);
-		carsModel [rightActive + 1].SetActive (true);
+		carsModel[activeCar].SetActive (false);
+		carsModel [activeCar + 1].SetActive (true);
 
 
 	}
@@ -210,12 +210,12 @@ public class CarSelection : MonoBehaviour {
 		{
 			if (cars [i].activeInHierarchy) 
 			{
-				rightActive = i;
+				activeCar = i;
 			}
 		}
 
 		// Index 1 means this press moves to the first car, so the left button hides.
-		if (rightActive == 1) 
+		if (activeCar == 1) 
 		{
 			left.SetActive (false);
 		}
@@ -223,11 +223,11 @@ public class CarSelection : MonoBehaviour {
 		right.SetActive (true);
 
 
-		cars [rightActive].SetActive (false);
-		cars [rightActive - 1].SetActive (true);
+		cars [activeCar].SetActive (false);
+		cars [activeCar - 1].SetActive (true);
 
-		carsModel[rightActive].SetActive (false);
-		carsModel [rightActive - 1].SetActive (true);
+		carsModel[activeCar].SetActive (false);
+		carsModel [activeCar - 1].SetActive (true);
 
 
 	}

@@ -40,7 +40,7 @@ public class WeaponController : MonoBehaviour
 	/// Scratch value used by the Equip handlers to hold the previously equipped tier before it is
 	/// overwritten.
 	/// </summary>
-	int number;
+	int previousTier;
 
 /// <summary>
 /// Builds the initial button state from PlayerPrefs. It follows the same per-tier pattern as
@@ -1816,18 +1816,18 @@ public void Update(){
 	/// <summary>
 	/// Pattern for every Equip method. Read the previous tier, store the new one, clear the old
 	/// marker, then set the new one. An unset key reads as tier 1, which is always owned, because
-	/// number - 1 indexes the arrays directly. When the old and new tiers are the same, the last two
-	/// lines win, so the weapon stays marked.
+	/// previousTier - 1 indexes the arrays directly. When the old and new tiers are the same, the
+	/// last two lines win, so the weapon stays marked.
 	/// </summary>
 	public void Knife1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne", 1);
+		previousTier = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 1);
 		// Clearing must come before setting, so equipping the already-equipped tier ends with
 		// Equiped on rather than off.
-		knifeEquiped [number - 1].SetActive (false);
-		knifeEquip [number - 1].SetActive (true);
+		knifeEquiped [previousTier - 1].SetActive (false);
+		knifeEquip [previousTier - 1].SetActive (true);
 
 		knifeEquiped[0].SetActive (true);
 		knifeEquip [0].SetActive (false);
@@ -1837,10 +1837,10 @@ public void Update(){
 	public void Knife2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne", 1);
+		previousTier = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 2);
-		knifeEquiped [number - 1].SetActive (false);
-		knifeEquip [number - 1].SetActive (true);
+		knifeEquiped [previousTier - 1].SetActive (false);
+		knifeEquip [previousTier - 1].SetActive (true);
 		knifeEquiped[1].SetActive (true);
 		knifeEquip [1].SetActive (false);
 
@@ -1849,10 +1849,10 @@ public void Update(){
 	public void Knife3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne", 1);
+		previousTier = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 3);
-		knifeEquiped [number - 1].SetActive (false);
-		knifeEquip [number - 1].SetActive (true);
+		knifeEquiped [previousTier - 1].SetActive (false);
+		knifeEquip [previousTier - 1].SetActive (true);
 		knifeEquiped[2].SetActive (true);
 		knifeEquip [2].SetActive (false);
 
@@ -1861,10 +1861,10 @@ public void Update(){
 	public void Knife4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne", 1);
+		previousTier = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 4);
-		knifeEquiped [number - 1].SetActive (false);
-		knifeEquip [number - 1].SetActive (true);
+		knifeEquiped [previousTier - 1].SetActive (false);
+		knifeEquip [previousTier - 1].SetActive (true);
 		knifeEquiped[3].SetActive (true);
 		knifeEquip [3].SetActive (false);
 
@@ -1873,10 +1873,10 @@ public void Update(){
 	public void Knife5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("1stOne", 1);
+		previousTier = PlayerPrefs.GetInt ("1stOne", 1);
 		PlayerPrefs.SetInt ("1stOne", 5);
-		knifeEquiped [number - 1].SetActive (false);
-		knifeEquip [number - 1].SetActive (true);
+		knifeEquiped [previousTier - 1].SetActive (false);
+		knifeEquip [previousTier - 1].SetActive (true);
 		knifeEquiped[4].SetActive (true);
 		knifeEquip [4].SetActive (false);
 
@@ -1893,10 +1893,10 @@ public void Update(){
 	public void Pistol1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne", 1);
+		previousTier = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 1);
-		pistolEquiped [number - 1].SetActive (false);
-		pistolEquip [number - 1].SetActive (true);
+		pistolEquiped [previousTier - 1].SetActive (false);
+		pistolEquip [previousTier - 1].SetActive (true);
 
 		pistolEquiped[0].SetActive (true);
 		pistolEquip [0].SetActive (false);
@@ -1906,10 +1906,10 @@ public void Update(){
 	public void Pistol2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne", 1);
+		previousTier = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 2);
-		pistolEquiped [number - 1].SetActive (false);
-		pistolEquip [number - 1].SetActive (true);
+		pistolEquiped [previousTier - 1].SetActive (false);
+		pistolEquip [previousTier - 1].SetActive (true);
 		pistolEquiped[1].SetActive (true);
 		pistolEquip [1].SetActive (false);
 
@@ -1918,10 +1918,10 @@ public void Update(){
 	public void Pistol3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne", 1);
+		previousTier = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 3);
-		pistolEquiped [number - 1].SetActive (false);
-		pistolEquip [number - 1].SetActive (true);
+		pistolEquiped [previousTier - 1].SetActive (false);
+		pistolEquip [previousTier - 1].SetActive (true);
 		pistolEquiped[2].SetActive (true);
 		pistolEquip [2].SetActive (false);
 
@@ -1930,10 +1930,10 @@ public void Update(){
 	public void Pistol4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne", 1);
+		previousTier = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 4);
-		pistolEquiped [number - 1].SetActive (false);
-		pistolEquip [number - 1].SetActive (true);
+		pistolEquiped [previousTier - 1].SetActive (false);
+		pistolEquip [previousTier - 1].SetActive (true);
 		pistolEquiped[3].SetActive (true);
 		pistolEquip [3].SetActive (false);
 
@@ -1942,10 +1942,10 @@ public void Update(){
 	public void Pistol5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("2ndOne", 1);
+		previousTier = PlayerPrefs.GetInt ("2ndOne", 1);
 		PlayerPrefs.SetInt ("2ndOne", 5);
-		pistolEquiped [number - 1].SetActive (false);
-		pistolEquip [number - 1].SetActive (true);
+		pistolEquiped [previousTier - 1].SetActive (false);
+		pistolEquip [previousTier - 1].SetActive (true);
 		pistolEquiped[4].SetActive (true);
 		pistolEquip [4].SetActive (false);
 
@@ -1963,10 +1963,10 @@ public void Update(){
 	public void Rifle1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne", 1);
+		previousTier = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 1);
-		rifleEquiped [number - 1].SetActive (false);
-		rifleEquip [number - 1].SetActive (true);
+		rifleEquiped [previousTier - 1].SetActive (false);
+		rifleEquip [previousTier - 1].SetActive (true);
 
 		rifleEquiped[0].SetActive (true);
 		rifleEquip [0].SetActive (false);
@@ -1976,10 +1976,10 @@ public void Update(){
 	public void Rifle2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne", 1);
+		previousTier = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 2);
-		rifleEquiped [number - 1].SetActive (false);
-		rifleEquip [number - 1].SetActive (true);
+		rifleEquiped [previousTier - 1].SetActive (false);
+		rifleEquip [previousTier - 1].SetActive (true);
 		rifleEquiped[1].SetActive (true);
 		rifleEquip [1].SetActive (false);
 
@@ -1988,10 +1988,10 @@ public void Update(){
 	public void Rifle3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne", 1);
+		previousTier = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 3);
-		rifleEquiped [number - 1].SetActive (false);
-		rifleEquip [number - 1].SetActive (true);
+		rifleEquiped [previousTier - 1].SetActive (false);
+		rifleEquip [previousTier - 1].SetActive (true);
 		rifleEquiped[2].SetActive (true);
 		rifleEquip [2].SetActive (false);
 
@@ -2000,10 +2000,10 @@ public void Update(){
 	public void Rifle4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne", 1);
+		previousTier = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 4);
-		rifleEquiped [number - 1].SetActive (false);
-		rifleEquip [number - 1].SetActive (true);
+		rifleEquiped [previousTier - 1].SetActive (false);
+		rifleEquip [previousTier - 1].SetActive (true);
 		rifleEquiped[3].SetActive (true);
 		rifleEquip [3].SetActive (false);
 
@@ -2012,10 +2012,10 @@ public void Update(){
 	public void Rifle5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("3rdOne", 1);
+		previousTier = PlayerPrefs.GetInt ("3rdOne", 1);
 		PlayerPrefs.SetInt ("3rdOne", 5);
-		rifleEquiped [number - 1].SetActive (false);
-		rifleEquip [number - 1].SetActive (true);
+		rifleEquiped [previousTier - 1].SetActive (false);
+		rifleEquip [previousTier - 1].SetActive (true);
 		rifleEquiped[4].SetActive (true);
 		rifleEquip [4].SetActive (false);
 
@@ -2031,10 +2031,10 @@ public void Update(){
 	public void Sniper1Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne", 1);
+		previousTier = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 1);
-		sniperEquiped [number - 1].SetActive (false);
-		sniperEquip [number - 1].SetActive (true);
+		sniperEquiped [previousTier - 1].SetActive (false);
+		sniperEquip [previousTier - 1].SetActive (true);
 
 		sniperEquiped[0].SetActive (true);
 		sniperEquip [0].SetActive (false);
@@ -2044,10 +2044,10 @@ public void Update(){
 	public void Sniper2Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne", 1);
+		previousTier = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 2);
-		sniperEquiped [number - 1].SetActive (false);
-		sniperEquip [number - 1].SetActive (true);
+		sniperEquiped [previousTier - 1].SetActive (false);
+		sniperEquip [previousTier - 1].SetActive (true);
 		sniperEquiped[1].SetActive (true);
 		sniperEquip [1].SetActive (false);
 
@@ -2056,10 +2056,10 @@ public void Update(){
 	public void Sniper3Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne", 1);
+		previousTier = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 3);
-		sniperEquiped [number - 1].SetActive (false);
-		sniperEquip [number - 1].SetActive (true);
+		sniperEquiped [previousTier - 1].SetActive (false);
+		sniperEquip [previousTier - 1].SetActive (true);
 		sniperEquiped[2].SetActive (true);
 		sniperEquip [2].SetActive (false);
 
@@ -2068,10 +2068,10 @@ public void Update(){
 	public void Sniper4Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne", 1);
+		previousTier = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 4);
-		sniperEquiped [number - 1].SetActive (false);
-		sniperEquip [number - 1].SetActive (true);
+		sniperEquiped [previousTier - 1].SetActive (false);
+		sniperEquip [previousTier - 1].SetActive (true);
 		sniperEquiped[3].SetActive (true);
 		sniperEquip [3].SetActive (false);
 
@@ -2080,10 +2080,10 @@ public void Update(){
 	public void Sniper5Equip()
 	{
 					cam.GetComponent<AudioSource>().PlayOneShot (clickSound);
-		number = PlayerPrefs.GetInt ("4thOne", 1);
+		previousTier = PlayerPrefs.GetInt ("4thOne", 1);
 		PlayerPrefs.SetInt ("4thOne", 5);
-		sniperEquiped [number - 1].SetActive (false);
-		sniperEquip [number - 1].SetActive (true);
+		sniperEquiped [previousTier - 1].SetActive (false);
+		sniperEquip [previousTier - 1].SetActive (true);
 		sniperEquiped[4].SetActive (true);
 		sniperEquip [4].SetActive (false);
 
